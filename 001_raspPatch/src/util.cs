@@ -1,0 +1,52 @@
+using System;
+using System.Security.Cryptography;
+
+namespace raspPatch
+{
+    public static class Util
+    {
+
+        public static string CalculateMD5(string filename)
+        {
+            using (var md5 = MD5.Create())
+            {
+                using (var stream = System.IO.File.OpenRead(filename))
+                {
+                    return BitConverter.ToString(md5.ComputeHash(stream)).Replace("-", "").ToLowerInvariant();
+                }
+            }
+        }
+
+
+        public static void InvokeIfRequired(this System.Windows.Forms.Control c, Action<System.Windows.Forms.Control>action)
+        {
+            if (c.InvokeRequired)
+            {
+                c.Invoke(new Action(() =>
+                {                    
+                    action(c);
+                }));
+                return;
+            }
+            action(c);
+        }
+        public static System.Drawing.Image ImageFromURL(string URL)
+        {
+            System.Drawing.Bitmap ret = null;
+            try
+            {
+                using (var wc = new System.Net.WebClient())
+                {
+                    using (var istr = wc.OpenRead(URL))
+                    {
+                        return System.Drawing.Image.FromStream(istr);
+                    }
+                }
+            }
+            catch (Exception)
+            {
+            }
+            return ret;
+        }
+    }
+}

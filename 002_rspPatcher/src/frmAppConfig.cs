@@ -1,0 +1,56 @@
+using System;
+using System.Drawing;
+using System.Data;
+using System.Windows.Forms;
+using nibFormsUI;
+
+namespace rspPatcher
+{
+    public partial class frmAppConfig : Form
+    {
+        public object sourceObject;
+        public frmAppConfig()
+        {
+            InitializeComponent();
+        }
+
+        public void Init(object src)
+        {
+            this.sourceObject = src;
+            // Edits in the grid write straight into src.
+            propertyGrid1.SelectedObject = sourceObject;
+
+            // Lines, row background, commands area and grid background all take the panel's shade,
+            // so the grid blends into the panel.
+            Color defaultColor = propertyGrid1.LineColor = propertyGrid1.ViewBackColor = nibTheme.ApplicationTheme.getShade(ThemeColor.Blue, nibPanel1.BackgroundShade);
+            propertyGrid1.CommandsBackColor = propertyGrid1.BackColor = defaultColor;
+            propertyGrid1.SelectedItemWithFocusBackColor = nibTheme.ApplicationTheme.getShade(ThemeColor.Blue, 12);
+            this.MoveVerticalSplitter(propertyGrid1, 3);
+        }
+
+        public void MoveVerticalSplitter(PropertyGrid grid, int Fraction)
+        {
+            try
+            {
+                // The grid's inner controls are reached by reflection because the view that draws
+                // the rows is not a public type; any failure here is swallowed and leaves the
+                // default column split.
+                var privateControls = grid.GetType().GetProperty("Controls").GetValue(grid, null) as Control.ControlCollection;
+                foreach (object control in privateControls)
+                {
+                    Type PropertyGridView = control.GetType();
+                    if ("PropertyGridView" == PropertyGridView.Name)
+                    {
+                        // labelRatio sets how the width is divided between the name and value
+                        // columns.
+                        PropertyGridView.GetField("labelRatio").SetValue(control, 3.5f);
+                        break;
+                    }
+                }
+            }
+            catch (Exception)
+            {
+            }
+        }
+    }
+}
