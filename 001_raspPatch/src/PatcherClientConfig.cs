@@ -2,7 +2,6 @@ using Newtonsoft.Json;
 using System;
 using System.ComponentModel;
 using Drawing = System.Drawing;
-using nibFormsUI.Control.Data;
 using System.IO;
 
 namespace raspPatch {

@@ -8,7 +8,6 @@ using System.Windows.Forms.Design;
 
 
 using nibFormsUI;
-using nibFormsUI.Controls;
 
 namespace raspPatch
 {

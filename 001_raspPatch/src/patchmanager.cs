@@ -62,7 +62,7 @@ namespace raspPatch
             List<Tuple<string, string>> ret = new List<Tuple<string, string>>();
             foreach (var p in patches.Files)
             {
-                if (p.LocalPath.StartsWith("\\"))
+                if (p.LocalPath.StartsWith("\\") || p.LocalPath.StartsWith("/"))
                     p.LocalPath = p.LocalPath.Substring(1);
             
                 string localpath = System.IO.Path.Combine(basedir, p.LocalPath, p.Name);
@@ -145,7 +145,7 @@ namespace raspPatch
                 {
                     
 
-                    if (p.LocalPath.StartsWith("\\"))
+                    if (p.LocalPath.StartsWith("\\") || p.LocalPath.StartsWith("/"))
                         p.LocalPath = p.LocalPath.Substring(1);
 
                     string fullremote = System.IO.Path.Combine(basedirectory, p.LocalPath);

@@ -97,9 +97,9 @@ namespace rspPatcher
         public void ConfigDone()
         {
             string button = "Close";
-            // The button label doubles as a flag: it stays "Close" when the check file is absent,
-            // which suppresses the launch step below.
-            if (File.Exists(Path.Combine(config.BaseDirectory, config.CheckFile)))
+            // The button label doubles as a flag: it stays "Close" when the check file is absent or
+            // not set, which suppresses the launch step below.
+            if (!string.IsNullOrEmpty(config.CheckFile) && File.Exists(Path.Combine(config.BaseDirectory, config.CheckFile)))
             {
                 button = "Launch";
                 if (!string.IsNullOrEmpty(config.ApplicationName))
@@ -121,7 +121,7 @@ namespace rspPatcher
             {
                 var startInfo = new System.Diagnostics.ProcessStartInfo();
                 startInfo.WorkingDirectory = config.BaseDirectory;
-                startInfo.FileName = config.CheckFile;
+                startInfo.FileName = Path.Combine(config.BaseDirectory, config.CheckFile);
                 startInfo.Arguments = config.Parameters;
 
                 try
