@@ -97,21 +97,17 @@ namespace rspPatcher
             // 
             // propertyGrid1
             // 
-            this.propertyGrid1.CategorySplitterColor = System.Drawing.Color.Black;
             this.propertyGrid1.CommandsVisibleIfAvailable = false;
-            this.propertyGrid1.DisabledItemForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(127)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
             this.propertyGrid1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.propertyGrid1.HelpVisible = false;
             this.propertyGrid1.LineColor = System.Drawing.Color.White;
             this.propertyGrid1.Location = new System.Drawing.Point(5, 5);
             this.propertyGrid1.Name = "propertyGrid1";
             this.propertyGrid1.PropertySort = System.Windows.Forms.PropertySort.Alphabetical;
-            this.propertyGrid1.SelectedItemWithFocusBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(35)))), ((int)(((byte)(66)))), ((int)(((byte)(91)))));
             this.propertyGrid1.Size = new System.Drawing.Size(587, 279);
             this.propertyGrid1.TabIndex = 0;
             this.propertyGrid1.ToolbarVisible = false;
             this.propertyGrid1.ViewBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(35)))), ((int)(((byte)(66)))), ((int)(((byte)(91)))));
-            this.propertyGrid1.ViewBorderColor = System.Drawing.Color.Transparent;
             this.propertyGrid1.ViewForeColor = System.Drawing.Color.Transparent;
             // 
             // frmAppConfig

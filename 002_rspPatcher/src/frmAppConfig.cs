@@ -12,6 +12,9 @@ namespace rspPatcher
         public frmAppConfig()
         {
             InitializeComponent();
+            setGridColor("CategorySplitterColor", Color.Black);
+            setGridColor("DisabledItemForeColor", Color.FromArgb(0, 127, 255, 255));
+            setGridColor("ViewBorderColor", Color.Transparent);
         }
 
         public void Init(object src)
@@ -24,8 +27,18 @@ namespace rspPatcher
             // so the grid blends into the panel.
             Color defaultColor = propertyGrid1.LineColor = propertyGrid1.ViewBackColor = nibTheme.ApplicationTheme.getShade(ThemeColor.Blue, nibPanel1.BackgroundShade);
             propertyGrid1.CommandsBackColor = propertyGrid1.BackColor = defaultColor;
-            propertyGrid1.SelectedItemWithFocusBackColor = nibTheme.ApplicationTheme.getShade(ThemeColor.Blue, 12);
+            setGridColor("SelectedItemWithFocusBackColor", nibTheme.ApplicationTheme.getShade(ThemeColor.Blue, 12));
             this.MoveVerticalSplitter(propertyGrid1, 3);
+        }
+
+        /// <summary>
+        /// These grid colours came with .NET 4.7.1 and Mono's PropertyGrid lacks them, so they are
+        /// set by name where the grid has them.
+        /// </summary>
+        private void setGridColor(string name, Color color)
+        {
+            var prop = typeof(PropertyGrid).GetProperty(name);
+            if (prop != null) prop.SetValue(propertyGrid1, color, null);
         }
 
         public void MoveVerticalSplitter(PropertyGrid grid, int Fraction)
