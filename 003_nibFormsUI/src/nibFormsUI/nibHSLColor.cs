@@ -28,7 +28,7 @@ namespace nibFormsUI
             double s = Math.Min(1, Math.Max(0, Saturation / 240.0));
             double l = Math.Min(1, Math.Max(0, Lightness / 240.0));
             double h = ((Hue % 360) + 360) % 360 / 360.0;
-            double q = (l < 0.5) ? l * (1 + s) : l + s - l * s;
+            double q = (l < 0.5) ? l * (1 + s) : l + s * (1 - l);
             double p = 2 * l - q;
             return Color.FromArgb(channel(p, q, h + 1 / 3.0), channel(p, q, h), channel(p, q, h - 1 / 3.0));
         }

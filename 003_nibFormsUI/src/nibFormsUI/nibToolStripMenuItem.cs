@@ -53,8 +53,9 @@ namespace nibFormsUI
             if(item != null && test != null)
             {
                 Color c = (item.Over) ? test.HoverColor : test.BackColor;
-                // Width comes from the list, not the item, so the highlight spans the whole row.
-                e.Graphics.FillRectangle(new SolidBrush(c), new RectangleF(e.Item.Bounds.Left, e.Item.Bounds.Top, test.Width, e.Item.Bounds.Height));
+                // The item paints with its own top left corner at 0,0. Width comes from the list, not
+                // the item, so the highlight spans the whole row.
+                e.Graphics.FillRectangle(new SolidBrush(c), new RectangleF(0, 0, test.Width, e.Item.Bounds.Height));
             }
             else
             {
