@@ -49,17 +49,27 @@ public class ProgramTests
     {
         string dir = UI.TempDir();
         string json = "{\n  \"BaseDirectory\": \"" + dir + "\",\n  \"ManifestURL\": \"" + UI.FileUrl(dir + "/none.json") + "\",\n" +
-            "  \"ColorPrimary\": {\"Web\": \"SteelBlue\", \"Alpha\": 255},\n  \"ColorAlt1\": {\"Web\": \"Goldenrod\", \"Alpha\": 255},\n  \"ColorAlt2\": {\"Web\": \"SlateGray\", \"Alpha\": 255}\n}";
+            "  \"ColorPrimary\": {\"Web\": \"Maroon\", \"Alpha\": 255},\n  \"ColorAlt1\": {\"Web\": \"Goldenrod\", \"Alpha\": 255},\n  \"ColorAlt2\": {\"Web\": \"SlateGray\", \"Alpha\": 255}\n}";
         File.WriteAllText(ConfigFile, json);
         bool asked = false;
         string button = null;
+        Color primary = Color.Empty, frame = Color.Empty;
         UI.When<frmConfig>(f => true, f => { asked = true; f.Close(); });
-        UI.When<frmPatchDialog>(UI.Ready, f => { button = UI.Field<nibPaddedButton>(f, "nibPaddedButton1").Text; f.Close(); });
+        UI.When<frmPatchDialog>(UI.Ready, f =>
+        {
+            button = UI.Field<nibPaddedButton>(f, "nibPaddedButton1").Text;
+            primary = UI.Field<nibFormSkin>(f, "nibFormSkin1").PrimarySchemeColor;
+            frame = UI.Field<nibFormSkin>(f, "nibFormSkin1").BackColor;
+            f.Close();
+        });
         using (var frm = new frmMain()) frm.LoadSettings();
 
         Assert.Equal(json, File.ReadAllText(ConfigFile));
         Assert.False(asked);
         Assert.Equal("Close", button);
+        // The patch dialog shows the theme the json set, not its designer's colours.
+        Assert.Equal(Color.Maroon.ToArgb(), primary.ToArgb());
+        Assert.Equal(Color.Maroon.getBrightnessScale(32)[6], frame);
     }
 
     [Fact]

@@ -43,8 +43,6 @@ namespace rspPatcher
             // nibFormSkin1
             // 
             this.nibFormSkin1.AccessibleRole = System.Windows.Forms.AccessibleRole.None;
-            this.nibFormSkin1.AlternateSchemeColor1 = System.Drawing.Color.SlateBlue;
-            this.nibFormSkin1.AlternateSchemeColor2 = System.Drawing.Color.SlateGray;
             this.nibFormSkin1.AutoScrollMargin = new System.Drawing.Size(0, 0);
             this.nibFormSkin1.AutoScrollMinSize = new System.Drawing.Size(0, 0);
             this.nibFormSkin1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
@@ -75,7 +73,6 @@ namespace rspPatcher
             this.nibFormSkin1.MinSize = new System.Drawing.Size(0, 0);
             this.nibFormSkin1.Name = "nibFormSkin1";
             this.nibFormSkin1.Padding = new System.Windows.Forms.Padding(3, 0, 3, 3);
-            this.nibFormSkin1.PrimarySchemeColor = System.Drawing.Color.SteelBlue;
             this.nibFormSkin1.Resizable = false;
             this.nibFormSkin1.Size = new System.Drawing.Size(600, 420);
             this.nibFormSkin1.TabIndex = 0;
