@@ -58,8 +58,9 @@ public class ProgramTests
         UI.When<frmPatchDialog>(UI.Ready, f =>
         {
             button = UI.Field<nibPaddedButton>(f, "nibPaddedButton1").Text;
-            primary = UI.Field<nibFormSkin>(f, "nibFormSkin1").PrimarySchemeColor;
-            frame = UI.Field<nibFormSkin>(f, "nibFormSkin1").BackColor;
+            nibFormSkin skin = UI.Field<nibFormSkin>(f, "nibFormSkin1");
+            primary = skin.PrimarySchemeColor;
+            frame = skin.BackColor;
             f.Close();
         });
         using (var frm = new frmMain()) frm.LoadSettings();
