@@ -43,6 +43,9 @@ public class PatchTests
         Assert.Equal(4, b.FileSize);
         Assert.Equal("http://host/base/sub/b.txt", b.DonwloadURL);
         Assert.Equal(new[] { "Adding file 'a.txt'.", "Adding file 'b.txt'." }, log.OrderBy(l => l));
+        // A folder given with a trailing separator still gives each file its URL.
+        PatchList trailing = PatchManager.FromDirectoryTree(src + Path.DirectorySeparatorChar, manifest, "http://host/base");
+        Assert.Equal("http://host/base/a.txt", trailing.Files.Single(f => f.Name == "a.txt").DonwloadURL);
     }
 
     [Fact]
@@ -139,6 +142,22 @@ public class PatchTests
         Assert.Equal(new[] { "start a.txt", "complete a.txt", "start b.txt", "complete b.txt", "all done" }, order);
         Assert.True(events.IndexOf("progress b.txt") > events.IndexOf("start b.txt"));
         Assert.Equal("beta", File.ReadAllText(Path.Combine(dest, "new", "b.txt")));
+
+        // A failed download is not reported complete, leaves no file and ends the queue with its error.
+        events.Clear();
+        Exception error = null;
+        wd.AllDownloadsCompleted += (s, e) => error = ((System.ComponentModel.AsyncCompletedEventArgs)e).Error;
+        using (UI.Serve(web, out string url))
+        {
+            wd.DownloadFiles(new List<Tuple<string, string>> {
+                Tuple.Create(url + "none.txt", Path.Combine(dest, "a.txt")),
+                Tuple.Create(url + "sub/b.txt", Path.Combine(dest, "c.txt")) });
+            UI.Pump(() => events.Contains("all done"));
+        }
+        Assert.Equal(new[] { "start a.txt", "all done" }, events.Where(e => !e.StartsWith("progress")));
+        Assert.NotNull(error);
+        Assert.False(File.Exists(Path.Combine(dest, "a.txt")));
+        Assert.False(File.Exists(Path.Combine(dest, "c.txt")));
     }
 
     [Fact]

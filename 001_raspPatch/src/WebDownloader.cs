@@ -46,6 +46,15 @@ namespace raspPatch
 
         private void Wc_DownloadFileCompleted(object sender, System.ComponentModel.AsyncCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                // A failed download leaves no empty or partial file and ends the queue; the error
+                // reaches AllDownloadsCompleted in its event args.
+                System.IO.File.Delete(currentfile);
+                toDownload.Clear();
+                AllDownloadsCompleted?.Invoke(this, e);
+                return;
+            }
             DownloadComplete?.Invoke(currentfile);
             if (toDownload.Count > 0)
             {

@@ -11,6 +11,7 @@ namespace raspPatch
                 {
                     Name = System.IO.Path.GetFileName(fname),                    
                     LocalPath = relativePath,
+                    DonwloadURL = downloadURL,
                     MD5Sum = Util.CalculateMD5(fname),
                     FileSize = (new System.IO.FileInfo(fname)).Length
                 };

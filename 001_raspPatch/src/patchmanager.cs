@@ -20,6 +20,7 @@ namespace raspPatch
             // recursively add files, get their relative paths
             PatchList ret = new PatchList();
             string[] files = System.IO.Directory.EnumerateFiles(basedirectory, "*", System.IO.SearchOption.AllDirectories).ToArray();
+            basedirectory = basedirectory.TrimEnd('\\', '/');
             foreach (var f in files)
             {
                 PatchFile p = PatchFile.FromFile(f, "", "");
@@ -183,6 +184,7 @@ namespace raspPatch
         {
            
             string ret = baseurl;
+            sub = sub.Replace('\\', '/');
             if (!ret.EndsWith("/"))
                 ret += "/";
 

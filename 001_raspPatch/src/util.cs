@@ -39,7 +39,11 @@ namespace raspPatch
                 {
                     using (var istr = wc.OpenRead(URL))
                     {
-                        return System.Drawing.Image.FromStream(istr);
+                        // GDI+ reads an image's stream for as long as the image lives, so it gets
+                        // its own copy in memory.
+                        var copy = new System.IO.MemoryStream();
+                        istr.CopyTo(copy);
+                        return System.Drawing.Image.FromStream(copy);
                     }
                 }
             }

@@ -101,9 +101,11 @@ namespace rspPatcher
 
         private void Downloader_AllDownloadsCompleted(object sender, EventArgs e)
         {
+            // A failed download ends the queue early and brings its error.
+            Exception error = (e as System.ComponentModel.AsyncCompletedEventArgs)?.Error;
             this.InvokeIfRequired(c =>
             {
-                Log("Patching complete.");
+                Log(error == null ? "Patching complete." : $"Download failed: {error.Message}");
                 progressBar1.Value = 100;
                 if (notesFile.Length > 0 && File.Exists(notesFile))
                     txtNotes.Text = File.ReadAllText(notesFile);

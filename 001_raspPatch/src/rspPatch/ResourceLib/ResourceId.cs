@@ -84,7 +84,7 @@ namespace rspPatch.ResourceLib
         {
             // Values 0 to 65535 are integer ids, such as 3. Anything larger is read as a pointer
             // to a name string.
-            return (uint)(int)value <= 65535u;
+            return (ulong)(long)value <= 65535u;
         }
 		internal string Name
 		{
@@ -125,8 +125,16 @@ namespace rspPatch.ResourceLib
         {
             return obj is ResourceId 
                 ? ((ResourceId)obj) == this 
-                    || ((ResourceId)obj).GetHashCode() == GetHashCode() 
+                    || (((ResourceId)obj).IsIntResource() == IsIntResource() && ((ResourceId)obj).Name == Name)
                 : false;
         }
+
+		///<exclude/>
+		~ResourceId()
+		{
+			// A named id owns the unmanaged copy of its string.
+			if (!IsIntResource())
+				Marshal.FreeHGlobal(_name);
+		}
 	}
 }
