@@ -124,6 +124,11 @@ public class ControlTests : IDisposable
             Raise(block, "OnMouseMove", At(10 - cell, 5));
             Raise(block, "OnMouseUp", At(10 - cell, 5));
             Assert.Equal(new[] { 1, -2, 2, 1 }, values);
+
+            // More whole numbers than pixels: each cell is one pixel wide.
+            bar.MaximumValue = bar.Width * 2;
+            Raise(bar, "OnMouseDown", At(10, 5));
+            Assert.Equal(8, bar.Value);
         }
     }
 
@@ -146,6 +151,13 @@ public class ControlTests : IDisposable
                 list.Renderer.DrawMenuItemBackground(new ToolStripItemRenderEventArgs(g, item));
                 Assert.Equal((item == b ? Color.Orange : Color.Navy).ToArgb(), bmp.GetPixel(item.Width - 1, item.Height - 1).ToArgb());
             }
+        // The strip's background fills its own client area, wherever the list is on screen.
+        using (var bmp = new Bitmap(list.Width, list.Height))
+        using (Graphics g = Graphics.FromImage(bmp))
+        {
+            list.Renderer.DrawToolStripBackground(new ToolStripRenderEventArgs(g, list));
+            Assert.Equal(Color.Navy.ToArgb(), bmp.GetPixel(0, 0).ToArgb());
+        }
         Assert.False(b.HasDropDownItems);
         Assert.Equal(42, b.Data);
         list.Close();
@@ -227,5 +239,11 @@ public class ControlTests : IDisposable
         Thread.Sleep(250);
         Assert.Equal(atStop, fired);
         Assert.False(timer.Running);
+
+        // Remaining is the time left until the next fire.
+        var slow = new nibTimer(10000);
+        slow.Start();
+        Assert.InRange(slow.Remaining, 9000, 10000);
+        slow.Stop();
     }
 }

@@ -40,7 +40,7 @@ public class nibTimer
     public double Remaining
     {
         get {
-            return dFreq - (next_fire - watch.ElapsedMilliseconds);
+            return next_fire - watch.ElapsedMilliseconds;
 
         }
     }
@@ -74,6 +74,7 @@ public class nibTimer
             {
                 timerThread.Abort();
             }
+            stopSign.Dispose();
         }
     }
     void workThread()

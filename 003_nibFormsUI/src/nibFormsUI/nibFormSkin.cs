@@ -136,8 +136,10 @@ namespace nibFormsUI
         {
             Rectangle rBox = new Rectangle(0, 0, this.Width, this.Height);
             Rectangle r2Box = new Rectangle(borderwidth, borderwidth, this.Width - (borderwidth * 2), this.Height - (borderwidth * 2));
-            e.Graphics.FillRectangle(new SolidBrush(bColor), rBox);
-            e.Graphics.FillRectangle(new SolidBrush(BackColor), r2Box);
+            using (var border = new SolidBrush(bColor))
+                e.Graphics.FillRectangle(border, rBox);
+            using (var back = new SolidBrush(BackColor))
+                e.Graphics.FillRectangle(back, r2Box);
         }
         protected override void ApplyTheme()
         {
@@ -205,6 +207,7 @@ namespace nibFormsUI
             }
         }
         bool mdown = false;
+        bool mmoved = false;
         Point morigin = Point.Empty;
         private void nibPanel1_MouseDown(object sender, MouseEventArgs e)
         {
@@ -213,6 +216,7 @@ namespace nibFormsUI
             if ((!mdown) && frmParent.WindowState == FormWindowState.Normal && draggable)
             {
                 mdown = true;
+                mmoved = false;
                 morigin = new Point(e.X, e.Y);
             }
         }
@@ -220,7 +224,7 @@ namespace nibFormsUI
         private void nibPanel1_MouseUp(object sender, MouseEventArgs e)
         {
             // Releasing a drag with the form's top at exactly 0 maximizes it.
-            if (mdown && frmParent.Top == 0)
+            if (mdown && mmoved && frmParent.Top == 0)
             {
                 frmParent.WindowState = FormWindowState.Maximized;
                 setFormControls();
@@ -239,6 +243,8 @@ namespace nibFormsUI
         {
             if (mdown && frmParent.WindowState == FormWindowState.Normal)
             {
+                if (e.Location != morigin)
+                    mmoved = true;
                 frmParent.Left -= (morigin.X - e.X);
                 frmParent.Top -= (morigin.Y - e.Y);
                 // A drag cannot lift the window's top above the working area.
@@ -446,15 +452,18 @@ namespace nibFormsUI
                 }
 
                 // The minimum is enforced after growing and only when MinSize is set. A zero size
-                // turns the limit off.
+                // turns the limit off. The origin also moves by what the limit held back, so the
+                // edge follows the cursor again only once the cursor is back at the edge.
                 if (minimumSize != Size.Empty)
                 {
                     if (frmParent.Width < minimumSize.Width)
                     {
+                        resize_origin.X += minimumSize.Width - frmParent.Width;
                         frmParent.Width = minimumSize.Width;
                     }
                     if (frmParent.Height < minimumSize.Height)
                     {
+                        resize_origin.Y += minimumSize.Height - frmParent.Height;
                         frmParent.Height = minimumSize.Height;
                     }
                 }

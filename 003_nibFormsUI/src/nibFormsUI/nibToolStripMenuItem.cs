@@ -55,7 +55,8 @@ namespace nibFormsUI
                 Color c = (item.Over) ? test.HoverColor : test.BackColor;
                 // The item paints with its own top left corner at 0,0. Width comes from the list, not
                 // the item, so the highlight spans the whole row.
-                e.Graphics.FillRectangle(new SolidBrush(c), new RectangleF(0, 0, test.Width, e.Item.Bounds.Height));
+                using (var brush = new SolidBrush(c))
+                    e.Graphics.FillRectangle(brush, new RectangleF(0, 0, test.Width, e.Item.Bounds.Height));
             }
             else
             {
@@ -67,7 +68,8 @@ namespace nibFormsUI
             nibPopupList test = e.ToolStrip as nibPopupList;
             if (test != null)
             {
-                e.Graphics.FillRectangle(new SolidBrush(test.BackColor), e.ToolStrip.Bounds);
+                using (var brush = new SolidBrush(test.BackColor))
+                    e.Graphics.FillRectangle(brush, e.ToolStrip.ClientRectangle);
                 // Repaints every item's stripe after the full background, so hovered rows keep
                 // their colour when the strip redraws.
                 foreach(var item in test.Items)
@@ -76,7 +78,8 @@ namespace nibFormsUI
                     if (testitem != null)
                     {
                         Color c = (testitem.Over) ? test.HoverColor : test.BackColor;
-                        e.Graphics.FillRectangle(new SolidBrush(c), new RectangleF(testitem.Bounds.Left, testitem.Bounds.Top, test.Width, testitem.Bounds.Height));
+                        using (var brush = new SolidBrush(c))
+                            e.Graphics.FillRectangle(brush, new RectangleF(testitem.Bounds.Left, testitem.Bounds.Top, test.Width, testitem.Bounds.Height));
                     }
                 }
             }

@@ -79,11 +79,11 @@ namespace nibFormsUI
         }
         private void fixSize()
         {
-            // Splits the width into equal cells, one per whole number. Example: width 574, range
-            // -2..2 gives 5 cells of 114 pixels; value 0 is index 2, so the block sits at 228,
-            // leaving 4 pixels unused on the right.
+            // Splits the width into equal cells, one per whole number and at least one pixel wide.
+            // Example: width 574, range -2..2 gives 5 cells of 114 pixels; value 0 is index 2, so
+            // the block sits at 228, leaving 4 pixels unused on the right.
             int nvalues = max - min + 1;
-            int tick = this.Width / nvalues;
+            int tick = Math.Max(1, this.Width / nvalues);
             int index = val - min;
             panel1.Height = this.Height;
             panel1.Width = tick;
@@ -129,7 +129,7 @@ namespace nibFormsUI
             {
                 showValue = value;
                 label1.Visible = showValue;
-                label1.Text = val.ToString();
+                label1.Text = ValueString;
             }
         }
         private void nibTrackBar_Load(object sender, EventArgs e)
@@ -144,7 +144,7 @@ namespace nibFormsUI
             label1.MouseUp += new MouseEventHandler(Panel1_MouseUp);
             label1.MouseMove += new MouseEventHandler(Panel1_MouseMove);
             this.MouseDown += new MouseEventHandler(nibTrackBar_MouseDown);
-            label1.Text = val.ToString();
+            label1.Text = ValueString;
             ApplyTheme();
         }
 
@@ -171,7 +171,7 @@ namespace nibFormsUI
         private int ValueFromPosition()
         {
             int nvalues = max - min + 1;
-            int tick = this.Width / nvalues;
+            int tick = Math.Max(1, this.Width / nvalues);
             // Reverses fixSize: 228 / 114 + -2 gives 0.
             int index = panel1.Left / tick + min;
             return index;
@@ -180,7 +180,7 @@ namespace nibFormsUI
         private void SnapLeft(int left, bool setvalue = true)
         {
             int nvalues = max - min + 1;
-            int tick = this.Width / nvalues;
+            int tick = Math.Max(1, this.Width / nvalues);
             // Integer division floors non-negative positions to a cell start; negative ones
             // truncate toward zero, and the clamp keeps the block inside the control.
             int index = left / tick;
