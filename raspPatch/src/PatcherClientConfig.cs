@@ -44,30 +44,30 @@ namespace raspPatch {
 		[JsonIgnore]
 		public Drawing.Color ColorPRIMARY {
 			get {
-				return (Drawing.Color)this.ColorPrimary;
+				return this.ColorPrimary;
 			}
 			set {
-				this.ColorPrimary = (SerializableColor)value;
+				this.ColorPrimary = value;
 			}
 		}
 
 		[JsonIgnore]
 		public Drawing.Color ColorALT1 {
 			get {
-				return (Drawing.Color)this.ColorAlt1;
+				return this.ColorAlt1;
 			}
 			set {
-				this.ColorAlt1 = (SerializableColor)value;
+				this.ColorAlt1 = value;
 			}
 		}
 
 		[JsonIgnore]
 		public Drawing.Color ColorALT2 {
 			get {
-				return (Drawing.Color)this.ColorAlt2;
+				return this.ColorAlt2;
 			}
 			set {
-				this.ColorAlt2 = (SerializableColor)value;
+				this.ColorAlt2 = value;
 			}
 		}
 

@@ -32,7 +32,6 @@ namespace raspPatch
         }
         public static System.Drawing.Image ImageFromURL(string URL)
         {
-            System.Drawing.Bitmap ret = null;
             try
             {
                 using (var wc = new System.Net.WebClient())
@@ -50,7 +49,7 @@ namespace raspPatch
             catch (Exception)
             {
             }
-            return ret;
+            return null;
         }
     }
 }

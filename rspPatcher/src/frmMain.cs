@@ -49,23 +49,23 @@ namespace rspPatcher
             if (config.ColorPrimary == null || config.ColorPRIMARY.A == 0)
             {
                 resave = true;
-                config.ColorPrimary = (SerializableColor)this.nibFormSkin1.PrimarySchemeColor;
+                config.ColorPrimary = this.nibFormSkin1.PrimarySchemeColor;
             }
             if (config.ColorAlt1 == null || config.ColorALT1.A == 0)
             {
                 resave = true;
-                config.ColorAlt1 = (SerializableColor)this.nibFormSkin1.AlternateSchemeColor1;
+                config.ColorAlt1 = this.nibFormSkin1.AlternateSchemeColor1;
             }
             if (config.ColorAlt2 == null || config.ColorALT2.A == 0)
             {
                 resave = true;
-                config.ColorAlt2 = (SerializableColor)this.nibFormSkin1.AlternateSchemeColor2;
+                config.ColorAlt2 = this.nibFormSkin1.AlternateSchemeColor2;
             }
 
-            // Applied after the defaults are filled in, so these casts always see a colour.
-            this.nibFormSkin1.PrimarySchemeColor = (Color)config.ColorPrimary;
-            this.nibFormSkin1.AlternateSchemeColor1 = (Color)config.ColorAlt1;
-            this.nibFormSkin1.AlternateSchemeColor2 = (Color)config.ColorAlt2;
+            // Applied after the defaults are filled in, so these conversions always see a colour.
+            this.nibFormSkin1.PrimarySchemeColor = config.ColorPrimary;
+            this.nibFormSkin1.AlternateSchemeColor1 = config.ColorAlt1;
+            this.nibFormSkin1.AlternateSchemeColor2 = config.ColorAlt2;
 
             // Saves only when something was created or filled in, so an untouched file is not
             // rewritten.

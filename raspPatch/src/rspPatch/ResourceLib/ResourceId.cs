@@ -115,7 +115,7 @@ namespace rspPatch.ResourceLib
 		{
 			// Integer ids hash to their own value and named ids to their string's hash.
 			if (IsIntResource(_name))
-				return ((IntPtr)Id).ToInt32();
+				return Id.ToInt32();
 			else
 				return Name.GetHashCode();
 		}
