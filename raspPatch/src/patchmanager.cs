@@ -13,7 +13,7 @@ namespace raspPatch
 
     public class PatchManager
     {
-        public delegate void PatchLogging(string desc1);
+        public delegate void PatchLogging(string message);
 
         public static PatchList FromDirectoryTree(string basedirectory, string manifestname, string baseurl, List<string> onlyInclude = null, PatchLogging log=null)
         {
@@ -24,11 +24,11 @@ namespace raspPatch
             foreach (var f in files)
             {
                 PatchFile p = PatchFile.FromFile(f, "", "");
-                string pp = System.IO.Path.GetDirectoryName(f);
+                string directory = System.IO.Path.GetDirectoryName(f);
                 
-                if (pp.ToLower().StartsWith(basedirectory.ToLower()))
+                if (directory.ToLower().StartsWith(basedirectory.ToLower()))
                 {
-                    p.LocalPath = pp.Substring(basedirectory.Length);
+                    p.LocalPath = directory.Substring(basedirectory.Length);
                     p.DonwloadURL = safeUrl(baseurl, p.LocalPath, System.IO.Path.GetFileName(f));
                 }
                 // write out only files we care about
@@ -163,10 +163,10 @@ namespace raspPatch
 
                 ftpclient.UploadFile(manifestfile,
                                 System.IO.Path.Combine(basedirectory, System.IO.Path.GetFileName(manifestfile)), FluentFTP.FtpRemoteExists.Overwrite, true, FluentFTP.FtpVerify.None);
-                string BaseURL = safeUrl(baseurl, "", System.IO.Path.GetFileName(manifestfile));
+                string manifestURL = safeUrl(baseurl, "", System.IO.Path.GetFileName(manifestfile));
                 if (log != null)
-                    log($"Manafest upload Complete.  The manifest URL is {BaseURL}");
-                return BaseURL;
+                    log($"Manafest upload Complete.  The manifest URL is {manifestURL}");
+                return manifestURL;
 
             }
         }

@@ -51,12 +51,12 @@ namespace rspPatcher
                 var privateControls = grid.GetType().GetProperty("Controls").GetValue(grid, null) as Control.ControlCollection;
                 foreach (object control in privateControls)
                 {
-                    Type PropertyGridView = control.GetType();
-                    if ("PropertyGridView" == PropertyGridView.Name)
+                    Type controlType = control.GetType();
+                    if ("PropertyGridView" == controlType.Name)
                     {
                         // labelRatio sets how the width is divided between the name and value
                         // columns.
-                        PropertyGridView.GetField("labelRatio").SetValue(control, 3.5f);
+                        controlType.GetField("labelRatio").SetValue(control, 3.5f);
                         break;
                     }
                 }

@@ -295,9 +295,9 @@ namespace nibFormsUI
         }
 
 
-        Color pClr1 = Color.Transparent;
-        Color pClr2 = Color.Transparent;
-        Color pClr3 = Color.Transparent;
+        Color clrPrimary = Color.Transparent;
+        Color clrAlt1 = Color.Transparent;
+        Color clrAlt2 = Color.Transparent;
         [System.ComponentModel.Browsable(true), System.ComponentModel.Category("nib Scheme")]
         public Color PrimarySchemeColor
         {
@@ -345,16 +345,16 @@ namespace nibFormsUI
             // return the cache even if the theme changes elsewhere.
             get
             {
-                if (pClr2 == Color.Transparent)
+                if (clrAlt1 == Color.Transparent)
                 {
-                    pClr2 = nibTheme.ApplicationTheme.Alternate1;
+                    clrAlt1 = nibTheme.ApplicationTheme.Alternate1;
                 }
-                return pClr2;
+                return clrAlt1;
             }
             set
             {
-                pClr2 = value;
-                nibTheme.ApplicationTheme.Alternate1 = pClr2;
+                clrAlt1 = value;
+                nibTheme.ApplicationTheme.Alternate1 = clrAlt1;
             }
         }
         [System.ComponentModel.Browsable(true), System.ComponentModel.Category("nib Scheme")]
@@ -362,16 +362,16 @@ namespace nibFormsUI
         {
             get
             {
-                if (pClr3 == Color.Transparent)
+                if (clrAlt2 == Color.Transparent)
                 {
-                    pClr3 = nibTheme.ApplicationTheme.Alternate2;
+                    clrAlt2 = nibTheme.ApplicationTheme.Alternate2;
                 }
-                return pClr3;
+                return clrAlt2;
             }
             set
             {
-                pClr3 = value;
-                nibTheme.ApplicationTheme.Alternate2 = pClr3;
+                clrAlt2 = value;
+                nibTheme.ApplicationTheme.Alternate2 = clrAlt2;
             }
         }
 

@@ -9,7 +9,7 @@ namespace nibFormsUI {
         /// </summary>
         public static event EventHandler OnThemeChange;
         #endregion
-        #region Private`Members
+        #region Private Members
         private Color clrPrimary = Color.Transparent;
         private Color clrAlt1 = Color.Transparent;
         private Color clrAlt2 = Color.Transparent;
@@ -21,7 +21,7 @@ namespace nibFormsUI {
 
         private bool initializing = true;
         #endregion
-        #region Public`Members
+        #region Public Members
         public Color getShade (ThemeColor set, int shade) {
             // Clamps the request to 0..shades inclusive; with 32 steps, -5 reads shade 0 and 40
             // reads shade 32.
@@ -53,7 +53,7 @@ namespace nibFormsUI {
             initializing = false;
         }
         #endregion
-        #region Properies
+        #region Properties
         public Color Primary {
             get => clrPrimary; set {
                 // An unchanged colour neither rebuilds the scale nor raises the event.

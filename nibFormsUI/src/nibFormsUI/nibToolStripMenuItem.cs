@@ -48,15 +48,15 @@ namespace nibFormsUI
     {
         protected override void OnRenderMenuItemBackground(ToolStripItemRenderEventArgs e)
         {
-            nibPopupList test = e.Item.GetCurrentParent() as nibPopupList;
+            nibPopupList list = e.Item.GetCurrentParent() as nibPopupList;
             nibToolStripMenuItem item = e.Item as nibToolStripMenuItem;
-            if(item != null && test != null)
+            if(item != null && list != null)
             {
-                Color c = (item.Over) ? test.HoverColor : test.BackColor;
+                Color c = (item.Over) ? list.HoverColor : list.BackColor;
                 // The item paints with its own top left corner at 0,0. Width comes from the list, not
                 // the item, so the highlight spans the whole row.
                 using (var brush = new SolidBrush(c))
-                    e.Graphics.FillRectangle(brush, new RectangleF(0, 0, test.Width, e.Item.Bounds.Height));
+                    e.Graphics.FillRectangle(brush, new RectangleF(0, 0, list.Width, e.Item.Bounds.Height));
             }
             else
             {
@@ -65,21 +65,21 @@ namespace nibFormsUI
         }
         protected override void OnRenderToolStripBackground(ToolStripRenderEventArgs e)
         {
-            nibPopupList test = e.ToolStrip as nibPopupList;
-            if (test != null)
+            nibPopupList list = e.ToolStrip as nibPopupList;
+            if (list != null)
             {
-                using (var brush = new SolidBrush(test.BackColor))
+                using (var brush = new SolidBrush(list.BackColor))
                     e.Graphics.FillRectangle(brush, e.ToolStrip.ClientRectangle);
                 // Repaints every item's stripe after the full background, so hovered rows keep
                 // their colour when the strip redraws.
-                foreach(var item in test.Items)
+                foreach(var item in list.Items)
                 {
-                    nibToolStripMenuItem testitem = item as nibToolStripMenuItem;
-                    if (testitem != null)
+                    nibToolStripMenuItem listItem = item as nibToolStripMenuItem;
+                    if (listItem != null)
                     {
-                        Color c = (testitem.Over) ? test.HoverColor : test.BackColor;
+                        Color c = (listItem.Over) ? list.HoverColor : list.BackColor;
                         using (var brush = new SolidBrush(c))
-                            e.Graphics.FillRectangle(brush, new RectangleF(testitem.Bounds.Left, testitem.Bounds.Top, test.Width, testitem.Bounds.Height));
+                            e.Graphics.FillRectangle(brush, new RectangleF(listItem.Bounds.Left, listItem.Bounds.Top, list.Width, listItem.Bounds.Height));
                     }
                 }
             }

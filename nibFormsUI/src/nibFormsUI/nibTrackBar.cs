@@ -163,8 +163,8 @@ namespace nibFormsUI
             {
                 // e.X is relative to the block, and the label fills it from 0,0, so the block
                 // moves by the pointer's offset from where the press began.
-                int nl = panel1.Left - (origin - e.X);
-                SnapLeft(nl);
+                int newLeft = panel1.Left - (origin - e.X);
+                SnapLeft(newLeft);
             }
         }
 
@@ -173,8 +173,7 @@ namespace nibFormsUI
             int nvalues = max - min + 1;
             int tick = Math.Max(1, this.Width / nvalues);
             // Reverses fixSize: 228 / 114 + -2 gives 0.
-            int index = panel1.Left / tick + min;
-            return index;
+            return panel1.Left / tick + min;
         }
 
         private void SnapLeft(int left, bool setvalue = true)
