@@ -19,9 +19,9 @@ namespace raspPatch
 
         void buildBitmap()
         {
-            for (int y = 0; y < 240; y++)
+            for (int y = 0; y < colorpick.Height; y++)
             {
-                for (int x = 0; x < 360; x++)
+                for (int x = 0; x < colorpick.Width; x++)
                 {
                     // Column x gives the hue in degrees (0 to 359), row y gives saturation, and
                     // lightness is held at 120.
