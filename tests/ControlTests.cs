@@ -31,7 +31,7 @@ public class ControlTests : IDisposable
     }
 
     [Fact]
-    public void N1_SkinTakesOverItsFormAndRunsItsButtons()
+    public void SkinTakesOverItsFormAndRunsItsButtons()
     {
         var form = new Form { StartPosition = FormStartPosition.Manual, Location = new Point(100, 100), Size = new Size(400, 300) };
         var skin = new nibFormSkin { FormTitle = "Demo" };
@@ -101,7 +101,7 @@ public class ControlTests : IDisposable
     }
 
     [Fact]
-    public void N2_TrackBarSnapsClicksAndDragsToCells()
+    public void TrackBarSnapsClicksAndDragsToCells()
     {
         using (var form = new Form())
         {
@@ -133,7 +133,7 @@ public class ControlTests : IDisposable
     }
 
     [Fact]
-    public void N3_PopupListFillsTheHoveredRowWithHoverColor()
+    public void PopupListFillsTheHoveredRowWithHoverColor()
     {
         var list = new nibPopupList { BackColor = Color.Navy, HoverColor = Color.Orange };
         var a = new nibToolStripMenuItem("a");
@@ -173,7 +173,7 @@ public class ControlTests : IDisposable
     }
 
     [Fact]
-    public void N4_ListBoxReportsTheKindOfEachListMessage()
+    public void ListBoxReportsTheKindOfEachListMessage()
     {
         using (var box = new MessageListBox())
         {
@@ -185,7 +185,7 @@ public class ControlTests : IDisposable
     }
 
     [Fact]
-    public void N5_ThemeShadesAndItsChangeReachesTheControls()
+    public void ThemeShadesAndItsChangeReachesTheControls()
     {
         nibTheme theme = nibTheme.ApplicationTheme;
         int[][] stored = { new[] { 4, 17, 33, 45 }, new[] { 6, 26, 49, 68 }, new[] { 8, 35, 66, 91 }, new[] { 10, 44, 82, 114 },
@@ -221,7 +221,7 @@ public class ControlTests : IDisposable
     }
 
     [Fact]
-    public void N6_TimerCatchesUpMissedPeriodsAndStops()
+    public void TimerCatchesUpMissedPeriodsAndStops()
     {
         int fired = 0;
         var clock = Stopwatch.StartNew();

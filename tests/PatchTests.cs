@@ -32,7 +32,7 @@ public class PatchTests
     }
 
     [Fact]
-    public void R1_FromDirectoryTreeWritesTheManifest()
+    public void FromDirectoryTreeWritesTheManifest()
     {
         string src = Source(), manifest = Path.Combine(UI.TempDir(), "m.json");
         var log = new List<string>();
@@ -56,7 +56,7 @@ public class PatchTests
     }
 
     [Fact]
-    public void R2_GetFileListQueuesMissingAndDifferentFilesAndReportsTheNotes()
+    public void GetFileListQueuesMissingAndDifferentFilesAndReportsTheNotes()
     {
         string src = Source(), dest = UI.TempDir(), notes = "";
         File.WriteAllText(Path.Combine(src, "_patchnotes.txt"), "notes");
@@ -79,7 +79,7 @@ public class PatchTests
     }
 
     [Fact]
-    public void R3_PatchDirectoryDownloadsTheList()
+    public void PatchDirectoryDownloadsTheList()
     {
         string src = Source(), dest = UI.TempDir(), notes = "";
         PatchList pl = PatchManager.FromDirectoryTree(src, Path.Combine(UI.TempDir(), "m.json"), UI.FileUrl(src));
@@ -99,7 +99,7 @@ public class PatchTests
     }
 
     [Fact]
-    public void R4_SendFTPUploadsFilesAndManifest()
+    public void SendFTPUploadsFilesAndManifest()
     {
         string src = Source(), root = UI.TempDir(), manifest = Path.Combine(UI.TempDir(), "manifest.json");
         PatchList pl = PatchManager.FromDirectoryTree(src, manifest, "http://127.0.0.1/up");
@@ -122,7 +122,7 @@ public class PatchTests
     }
 
     [Fact]
-    public void R5_WebDownloaderRaisesItsEventsInOrder()
+    public void WebDownloaderRaisesItsEventsInOrder()
     {
         string web = Source(), dest = UI.TempDir();
         var events = new List<string>();
@@ -171,7 +171,7 @@ public class PatchTests
     }
 
     [Fact]
-    public void R6_ClientConfigRoundTripsThroughJSON()
+    public void ClientConfigRoundTripsThroughJSON()
     {
         string file = Path.Combine(UI.TempDir(), "c.json");
         new PatcherClientConfig { PatcherName = "Demo", ManifestURL = "http://h/m.json", ColorPRIMARY = Color.FromArgb(128, 10, 20, 30), ColorALT1 = Color.Goldenrod }.Save(file);
@@ -197,7 +197,7 @@ public class PatchTests
     [Theory]
     [InlineData("nibPaddedButton1", DialogResult.OK)]
     [InlineData("nibPaddedButton2", DialogResult.Cancel)]
-    public void R7_ColorDialogPreviewsThenKeepsOrReverts(string button, DialogResult expected)
+    public void ColorDialogPreviewsThenKeepsOrReverts(string button, DialogResult expected)
     {
         nibTheme.ApplicationTheme.Primary = Color.SteelBlue;
         Color preview = Color.Empty;
@@ -218,7 +218,7 @@ public class PatchTests
     }
 
     [Fact]
-    public void R8_UtilHashesLoadsImagesAndInvokesOnTheControlsThread()
+    public void UtilHashesLoadsImagesAndInvokesOnTheControlsThread()
     {
         string dir = UI.TempDir();
         File.WriteAllText(Path.Combine(dir, "abc.txt"), "abc");

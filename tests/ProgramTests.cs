@@ -27,7 +27,7 @@ public class ProgramTests
     }
 
     [Fact]
-    public void P1_StartFillsColoursTakesExeFolderAndAppliesThemToTheSkin()
+    public void StartFillsColoursTakesExeFolderAndAppliesThemToTheSkin()
     {
         File.WriteAllText(ConfigFile, "{\"CheckFile\":\"rspPatcher.exe\",\"ColorAlt1\":{\"Web\":\"Red\",\"Alpha\":255},\"ColorAlt2\":{\"Web\":\"Red\",\"Alpha\":0}}");
         UI.When<frmConfig>(f => true, f => f.Close());
@@ -45,7 +45,7 @@ public class ProgramTests
     }
 
     [Fact]
-    public void P1_CompleteSettingsAreNotRewrittenNorAskedFor()
+    public void CompleteSettingsAreNotRewrittenNorAskedFor()
     {
         string dir = UI.TempDir();
         string json = "{\n  \"BaseDirectory\": \"" + dir + "\",\n  \"ManifestURL\": \"" + UI.FileUrl(dir + "/none.json") + "\",\n" +
@@ -74,7 +74,7 @@ public class ProgramTests
     }
 
     [Fact]
-    public void P2_ConfigDialogOpensWhenUnsetAndSavesBothValues()
+    public void ConfigDialogOpensWhenUnsetAndSavesBothValues()
     {
         // The check file does not sit beside the exe, so the folder stays unset.
         File.WriteAllText(ConfigFile, "{\"PatcherName\":\"Demo\",\"CheckFile\":\"missing.exe\"}");
@@ -97,7 +97,7 @@ public class ProgramTests
     }
 
     [Fact]
-    public void P3_PatchDialogDownloadsWhatDiffersAndShowsLogoAndNotes()
+    public void PatchDialogDownloadsWhatDiffersAndShowsLogoAndNotes()
     {
         string web = UI.TempDir(), src = Path.Combine(web, "files"), dest = UI.TempDir();
         Directory.CreateDirectory(Path.Combine(src, "sub"));
@@ -155,7 +155,7 @@ public class ProgramTests
     }
 
     [Fact]
-    public void P4_LaunchStartsCheckFileWithParameters()
+    public void LaunchStartsCheckFileWithParameters()
     {
         string dir = LaunchSetup(true), button = null;
         UI.When<frmPatchDialog>(UI.Ready, f => { button = UI.Field<nibPaddedButton>(f, "nibPaddedButton1").Text; UI.Click(f, "nibPaddedButton1"); });
@@ -168,7 +168,7 @@ public class ProgramTests
     }
 
     [Fact]
-    public void P4_LaunchFailureShowsAMessage()
+    public void LaunchFailureShowsAMessage()
     {
         LaunchSetup(false);
         bool message = false;
@@ -179,7 +179,7 @@ public class ProgramTests
     }
 
     [Fact]
-    public void P5_ReplacingALoadedAssemblyEndsWithAbort()
+    public void ReplacingALoadedAssemblyEndsWithAbort()
     {
         // An assembly loaded from the patched folder, as the patcher's own dlls are.
         string dir = UI.TempDir(), src = UI.TempDir(), manifest = Path.Combine(UI.TempDir(), "m.json");
@@ -196,7 +196,7 @@ public class ProgramTests
     }
 
     [Fact]
-    public void P6_SettingsGridShowsBrowsablePropertiesAndWritesEdits()
+    public void SettingsGridShowsBrowsablePropertiesAndWritesEdits()
     {
         var config = new PatcherClientConfig { PatcherName = "Demo" };
         using (var frm = new frmAppConfig())
