@@ -77,13 +77,19 @@ namespace nibFormsUI
         {
             fixSize();
         }
+        /// <summary>
+        /// The width split into equal cells, one per whole number and at least one pixel wide.
+        /// </summary>
+        private int CellWidth
+        {
+            get { return Math.Max(1, this.Width / (max - min + 1)); }
+        }
+
         private void fixSize()
         {
-            // Splits the width into equal cells, one per whole number and at least one pixel wide.
             // Example: width 574, range -2..2 gives 5 cells of 114 pixels; value 0 is index 2, so
             // the block sits at 228, leaving 4 pixels unused on the right.
-            int nvalues = max - min + 1;
-            int tick = Math.Max(1, this.Width / nvalues);
+            int tick = CellWidth;
             int index = val - min;
             panel1.Height = this.Height;
             panel1.Width = tick;
@@ -170,16 +176,14 @@ namespace nibFormsUI
 
         private int ValueFromPosition()
         {
-            int nvalues = max - min + 1;
-            int tick = Math.Max(1, this.Width / nvalues);
+            int tick = CellWidth;
             // Reverses fixSize: 228 / 114 + -2 gives 0.
             return panel1.Left / tick + min;
         }
 
         private void SnapLeft(int left, bool setvalue = true)
         {
-            int nvalues = max - min + 1;
-            int tick = Math.Max(1, this.Width / nvalues);
+            int tick = CellWidth;
             // Integer division floors non-negative positions to a cell start; negative ones
             // truncate toward zero, and the clamp keeps the block inside the control.
             int index = left / tick;
